@@ -1,0 +1,39 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+namespace UnitTests
+{
+    /// <summary>
+    /// Summary description for GetVideoStatusTests
+    /// </summary>
+    [TestClass]
+    public class GetVideoStatusTests
+    {
+        /// <summary>
+        /// This class has no test methods yet, so MSTest runs nothing here.
+        /// </summary>
+        public GetVideoStatusTests()
+        {
+        }
+
+        /// <summary>
+        /// MSTest sets this before each test runs.
+        /// </summary>
+        private TestContext testContextInstance;
+
+        /// <summary>
+        ///Gets or sets the test context which provides
+        ///information about and functionality for the current test run.
+        ///</summary>
+        public TestContext TestContext
+        {
+            get
+            {
+                return testContextInstance;
+            }
+            set
+            {
+                testContextInstance = value;
+            }
+        }
+    }
+}
