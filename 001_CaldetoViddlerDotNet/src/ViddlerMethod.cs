@@ -31,6 +31,7 @@ namespace Caldeto.ViddlerDotNet
 		public const String GetVideosByUser = "viddler.videos.getByUser";
 		public const String GetVideosByTag = "viddler.videos.getByTag";
 		public const String GetFeaturedVideos = "viddler.videos.getFeatured";
+		public const String GetOembed = "viddler.videos.getOembed";
 
 		public const String AddComment = "viddler.videos.comments.add";
 		public const String RemoveComment = "viddler.videos.comments.remove";

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Security.Authentication;
-using Caldeto.ViddlerNet.DataContracts;
+using Caldeto.ViddlerDotNet.DataContracts;
 
-namespace Caldeto.ViddlerNet
+namespace Caldeto.ViddlerDotNet
 {
     /// <summary>
     /// Provides the main interface to the Viddler.NET library.
@@ -39,7 +39,7 @@ namespace Caldeto.ViddlerNet
         public GetInfoResponse GetInfo()
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.api.getInfo");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetInfo);
 
             // get a response
             ViddlerResponse response = request.GetResponse();
@@ -61,7 +61,7 @@ namespace Caldeto.ViddlerNet
         public void AuthenticateUser(string userName, string password)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.users.auth");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.AuthenticateUser);
             request.Parameters.Add("user", userName);
             request.Parameters.Add("password", password);
 
@@ -87,7 +87,7 @@ namespace Caldeto.ViddlerNet
         public UserProfile GetUserProfile(string userName)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.users.getProfile");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetUserProfile);
             request.Parameters.Add("user", userName);
 
             // get a response
@@ -109,7 +109,7 @@ namespace Caldeto.ViddlerNet
                 throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.users.setProfile");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.SetUserProfile);
             request.SessionID = this.sessionID;
 
             // add parameters as needed
@@ -150,7 +150,7 @@ namespace Caldeto.ViddlerNet
                 throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.users.setOptions");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.SetUserOptions);
             request.SessionID = this.sessionID;            
 
             if (setUserOptionsRequest.ShowAccount.HasValue == true)
@@ -200,7 +200,7 @@ namespace Caldeto.ViddlerNet
                 throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getRecordToken");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetRecordToken);
             request.SessionID = this.sessionID;
 
             // get a response
@@ -221,23 +221,64 @@ namespace Caldeto.ViddlerNet
         /// <returns></returns>
         public VideoDetails UploadVideo(string title, string tags, string description, bool makePublic, FileInfo fileInfo)
         {
+            // get a response
+            ViddlerResponse response = this.CreateUploadRequest(title, tags, description, makePublic).UploadFile(fileInfo);
+
+            // return the response
+            return response.GetResponseObject<VideoDetails>();
+        }
+
+        /// <summary>
+        /// Uploads a video from a stream to Viddler.
+        /// </summary>
+        /// <param name="fileName">The file name sent with the video.</param>
+        /// <param name="title">The title.</param>
+        /// <param name="tags">The tags to add</param>
+        /// <param name="description">The description.</param>
+        /// <param name="makePublic">if set to <c>true</c> the video will be readable by those without the right URL.</param>
+        /// <param name="stream">The stream holding the video data.</param>
+        /// <returns></returns>
+        public VideoDetails UploadVideo(string fileName, string title, string tags, string description, bool makePublic, Stream stream)
+        {
+            // get a response
+            ViddlerResponse response = this.CreateUploadRequest(title, tags, description, makePublic).UploadFile(fileName, stream);
+
+            // return the response
+            return response.GetResponseObject<VideoDetails>();
+        }
+
+        /// <summary>
+        /// Uploads a video from a byte array to Viddler.
+        /// </summary>
+        /// <param name="fileName">The file name sent with the video.</param>
+        /// <param name="title">The title.</param>
+        /// <param name="tags">The tags to add</param>
+        /// <param name="description">The description.</param>
+        /// <param name="makePublic">if set to <c>true</c> the video will be readable by those without the right URL.</param>
+        /// <param name="data">The video data.</param>
+        /// <returns></returns>
+        public VideoDetails UploadVideo(string fileName, string title, string tags, string description, bool makePublic, byte[] data)
+        {
+            return this.UploadVideo(fileName, title, tags, description, makePublic, new MemoryStream(data));
+        }
+
+        /// <summary>
+        /// Builds the request shared by the upload methods.
+        /// </summary>
+        private ViddlerRequest CreateUploadRequest(string title, string tags, string description, bool makePublic)
+        {
             // check that we're authenticated
             if (this.IsAuthenticated == false)
                 throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.upload");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.UploadVideo);
             request.SessionID = this.sessionID;
             request.Parameters.Add("title", title);
             request.Parameters.Add("tags", tags);
             request.Parameters.Add("description", description);
             request.Parameters.Add("make_public", Convert.ToInt32(makePublic));
-
-            // get a response
-            ViddlerResponse response = request.UploadFile(fileInfo);
-
-            // return the response
-            return response.GetResponseObject<VideoDetails>();
+            return request;
         }
         
         /// <summary>
@@ -251,7 +292,7 @@ namespace Caldeto.ViddlerNet
         public GetVideoStatusResponse GetVideoStatus(string videoID)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getStatus");            
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetVideoStatus);            
             if (this.IsAuthenticated == true)
                 request.SessionID = this.sessionID;
             request.Parameters.Add("video_id", videoID);
@@ -273,7 +314,7 @@ namespace Caldeto.ViddlerNet
         public VideoDetails GetVideoDetails(string videoID, bool addEmbedCode, bool includeComments)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getDetails");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetVideoDetails);
             if (this.IsAuthenticated == true)
                 request.SessionID = this.sessionID;
             request.Parameters.Add("video_id", videoID);
@@ -295,7 +336,7 @@ namespace Caldeto.ViddlerNet
         public VideoDetails GetVideoDetails(string url)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getDetailsByUrl");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetVideoDetailsByUrl);
             if (this.IsAuthenticated == true)
                 request.SessionID = this.sessionID;
             request.Parameters.Add("url", url);
@@ -323,13 +364,100 @@ namespace Caldeto.ViddlerNet
                 throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.setPermalink");            
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.SetPermalink);            
             request.SessionID = this.sessionID;
             request.Parameters.Add("video_id", videoID);
             request.Parameters.Add("permalink", permalink);
 
             // get a response
             ViddlerResponse response = request.GetResponse();
+        }
+
+        /// <summary>
+        /// Changes the title, description and tags of the video.
+        /// </summary>
+        /// <param name="videoID">The video ID.</param>
+        /// <param name="title">The new title.</param>
+        /// <param name="description">The new description.</param>
+        /// <param name="tags">The new tags.</param>
+        /// <returns></returns>
+        /// <remarks>
+        /// The current user must be authenticated.
+        /// The current user must be the owner of the video.
+        /// </remarks>
+        public VideoDetails SetDetails(string videoID, string title, string description, string tags)
+        {
+            // check that we're authenticated
+            if (this.IsAuthenticated == false)
+                throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
+
+            // build the request
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.SetDetails);
+            request.SessionID = this.sessionID;
+            request.Parameters.Add("video_id", videoID);
+            request.Parameters.Add("title", title);
+            request.Parameters.Add("description", description);
+            request.Parameters.Add("tags", tags);
+
+            // get a response
+            ViddlerResponse response = request.GetResponse();
+
+            // return the response
+            return response.GetResponseObject<VideoDetails>();
+        }
+
+        /// <summary>
+        /// Deletes the video.
+        /// </summary>
+        /// <param name="videoID">The video ID.</param>
+        /// <remarks>
+        /// The current user must be authenticated.
+        /// The current user must be the owner of the video.
+        /// </remarks>
+        public void DeleteVideo(string videoID)
+        {
+            // check that we're authenticated
+            if (this.IsAuthenticated == false)
+                throw new AuthenticationException("This method requires the current user to be authenticated. Call AuthenticateUser() first.");
+
+            // build the request
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.DeleteVideo);
+            request.SessionID = this.sessionID;
+            request.Parameters.Add("video_id", videoID);
+
+            // get a response
+            ViddlerResponse response = request.GetResponse();
+        }
+
+        /// <summary>
+        /// Gets the oEmbed data of a video.
+        /// </summary>
+        /// <param name="url">The URL of the video.</param>
+        /// <param name="type">The player type.</param>
+        /// <param name="maxWidth">The largest width wanted, or null.</param>
+        /// <param name="maxHeight">The largest height wanted, or null.</param>
+        /// <returns></returns>
+        public Oembed GetOembed(string url, string type, string maxWidth, string maxHeight)
+        {
+            // build the request
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetOembed);
+            if (this.IsAuthenticated == true)
+                request.SessionID = this.sessionID;
+            request.Parameters.Add("url", url);
+
+            // add parameters as needed
+            if (type != null)
+                request.Parameters.Add("type", type);
+            if (maxWidth != null)
+                request.Parameters.Add("maxwidth", maxWidth);
+            if (maxHeight != null)
+                request.Parameters.Add("maxheight", maxHeight);
+
+            // get a response
+            ViddlerResponse response = request.GetResponse();
+
+            // return the response
+            return response.GetResponseObject<Oembed>();
         }
 
         /// <summary>
@@ -345,7 +473,7 @@ namespace Caldeto.ViddlerNet
                 throw new ArgumentException("Page must be a non negative number starting at 1", "page");
 
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getByUser");            
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetVideosByUser);            
             if (this.IsAuthenticated == true)
                 request.SessionID = this.sessionID;
             request.Parameters.Add("user", userName);
@@ -391,7 +519,7 @@ namespace Caldeto.ViddlerNet
         public VideoList GetVideosByTag(string tag, int page, int perPage)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getByTag");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetVideosByTag);
             if (this.IsAuthenticated == true)
                 request.SessionID = this.sessionID;
             request.Parameters.Add("tag", tag);
@@ -433,7 +561,7 @@ namespace Caldeto.ViddlerNet
         public VideoList GetFeaturedVideos()
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.getFeatured");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.GetFeaturedVideos);
 
             // get a response
             ViddlerResponse response = request.GetResponse();
@@ -454,7 +582,7 @@ namespace Caldeto.ViddlerNet
         public Comment AddComment(string videoID, string text)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.comments.add");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.AddComment);
 
             // check that we're authenticated
             if (this.IsAuthenticated == false)
@@ -476,7 +604,7 @@ namespace Caldeto.ViddlerNet
         public void RemoveComment(string commentID)
         {
             // build the request
-            ViddlerRequest request = new ViddlerRequest("viddler.videos.comments.remove");
+            ViddlerRequest request = new ViddlerRequest(ViddlerMethod.RemoveComment);
 
 
             // check that we're authenticated

@@ -9,7 +9,7 @@ using System.Net;
 using System.Security.Permissions;
 using Microsoft.Win32;
 
-namespace Caldeto.ViddlerNet
+namespace Caldeto.ViddlerDotNet
 {
     /// <summary>
     /// Defines a viddler request.
@@ -103,7 +103,23 @@ namespace Caldeto.ViddlerNet
         public ViddlerResponse UploadFile(FileInfo fileInfo)
         {
             // post the data, with a file
-            this.PostData(fileInfo);
+            using (FileStream fileStream = fileInfo.OpenRead())
+                this.PostData(fileInfo.FullName, fileStream);
+
+            // get the response
+            return this.EndRequest();
+        }
+
+        /// <summary>
+        /// Gets the response for a file upload request, the file read from a stream.
+        /// </summary>
+        /// <param name="fileName">The file name sent with the file.</param>
+        /// <param name="fileStream">The stream holding the file.</param>
+        /// <returns></returns>
+        public ViddlerResponse UploadFile(string fileName, Stream fileStream)
+        {
+            // post the data, with a file
+            this.PostData(fileName, fileStream);
 
             // get the response
             return this.EndRequest();
@@ -114,14 +130,15 @@ namespace Caldeto.ViddlerNet
         /// </summary>
         private void PostData()
         {
-            this.PostData(null);
+            this.PostData(null, null);
         }
 
         /// <summary>
         /// Posts data with a file to the viddler servers.
         /// </summary>
-        /// <param name="fileInfo">The file info.</param>
-        private void PostData(FileInfo fileInfo)
+        /// <param name="fileName">The file name, or null without a file.</param>
+        /// <param name="fileStream">The stream holding the file.</param>
+        private void PostData(string fileName, Stream fileStream)
         {
             NameValueCollection vals = new NameValueCollection();
 
@@ -142,7 +159,7 @@ namespace Caldeto.ViddlerNet
             string boundary = "-------------------------" + DateTime.Now.Ticks.ToString("x");
 
             // construct a new request
-            this.request = (HttpWebRequest)WebRequest.Create(this.baseUrl);
+            this.request = (HttpWebRequest)WebRequest.Create(string.Format(this.baseUrl, this.method, this.apiKey));
             this.request.ContentType = "multipart/form-data; boundary=" + boundary;
             this.request.Method = "POST";
             this.request.KeepAlive = true;
@@ -153,9 +170,6 @@ namespace Caldeto.ViddlerNet
             byte[] startBoundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
             byte[] endBoundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
             byte[] headerbytes = new byte[0];
-
-            // the stream used to read the input file
-            FileStream fileStream = null;
 
             // encode the form's non-file upload form elements
             List<byte> parmsBuffer = new List<byte>();
@@ -171,14 +185,14 @@ namespace Caldeto.ViddlerNet
             this.request.ContentLength = parmsBuffer.Count + endBoundaryBytes.Length;
             
             // add a header for the file if it isn't null
-            if (fileInfo != null)
+            if (fileName != null)
             {
                 string headerTemplate = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\nContent-Type: {2}\r\n\r\n";
-                string header = string.Format(headerTemplate, "file", fileInfo.FullName, this.GetMIMEType(fileInfo));
+                string header = string.Format(headerTemplate, "file", fileName, this.GetMIMEType(new FileInfo(fileName)));
                 headerbytes = Encoding.UTF8.GetBytes(header);
 
                 // accumulate the length of the request - extend by the file
-                this.request.ContentLength += startBoundaryBytes.Length + headerbytes.Length + fileInfo.Length;
+                this.request.ContentLength += startBoundaryBytes.Length + headerbytes.Length + fileStream.Length;
             }
 
             // get the request stream to start writing data
@@ -188,12 +202,11 @@ namespace Caldeto.ViddlerNet
             stream.Write(parmsBuffer.ToArray(), 0, parmsBuffer.Count);
 
             // process the file
-            if (fileInfo != null)
+            if (fileName != null)
             {
                 // write the file data directly to the Stream
                 stream.Write(startBoundaryBytes, 0, startBoundaryBytes.Length);
                 stream.Write(headerbytes, 0, headerbytes.Length);
-                fileStream = fileInfo.OpenRead();
 
                 byte[] buffer = new byte[4096];
                 int bytesRead = 0;
@@ -209,10 +222,6 @@ namespace Caldeto.ViddlerNet
 
             // close request stream
             stream.Close();
-
-            // close the file stream
-            if (fileInfo != null)
-                fileStream.Close();
         }
 
         /// <summary>
@@ -234,7 +243,7 @@ namespace Caldeto.ViddlerNet
 
             // if we've got an error node, throw the corresponding exception
             if (rsp.MessageType == "error")
-                throw ViddlerException.GetFromErrorObject(rsp.GetResponseObject<Caldeto.ViddlerNet.DataContracts.Error>());            
+                throw ViddlerException.GetFromErrorObject(rsp.GetResponseObject<Caldeto.ViddlerDotNet.DataContracts.Error>());            
             
             // return the response
             return rsp;

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
 
-namespace Caldeto.ViddlerNet.DataContracts
+namespace Caldeto.ViddlerDotNet.DataContracts
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
     [System.SerializableAttribute()]

@@ -1,7 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 
-namespace Caldeto.ViddlerNet.DataContracts
+namespace Caldeto.ViddlerDotNet.DataContracts
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
     [System.SerializableAttribute()]
