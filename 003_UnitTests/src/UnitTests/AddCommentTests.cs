@@ -1,4 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System.Configuration;
+using System.Linq;
 
 namespace UnitTests
 {
@@ -9,7 +11,7 @@ namespace UnitTests
     public class AddCommentTests
     {
         /// <summary>
-        /// This class has no test methods yet, so MSTest runs nothing here.
+        /// Comments are added to the seeded public video by the signed-in user.
         /// </summary>
         public AddCommentTests()
         {
@@ -34,6 +36,24 @@ namespace UnitTests
             {
                 testContextInstance = value;
             }
+        }
+
+        /// <summary>
+        /// Tests that an added comment shows in the video's details with comments.
+        /// </summary>
+        [TestMethod]
+        public void AddComment()
+        {
+            Caldeto.ViddlerDotNet.Viddler client = new Caldeto.ViddlerDotNet.Viddler();
+
+            // Logs the Viddler user
+            client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
+
+            Caldeto.ViddlerDotNet.DataContracts.Comment comment = client.AddComment("12bc4a9a", "AddCommentTest");
+
+            // Reads the comments back with the details of the video
+            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.GetVideoDetails("12bc4a9a", false, true);
+            Assert.IsTrue(details.Comments.Comments.Any(c => c.ID == comment.ID && c.Text == "AddCommentTest"), "The added comment should be in the details");
         }
     }
 }

@@ -1,4 +1,5 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System.Configuration;
 
 namespace UnitTests
 {
@@ -9,7 +10,7 @@ namespace UnitTests
     public class GetVideoStatusTests
     {
         /// <summary>
-        /// This class has no test methods yet, so MSTest runs nothing here.
+        /// The test uploads its own video to ask the status of.
         /// </summary>
         public GetVideoStatusTests()
         {
@@ -34,6 +35,27 @@ namespace UnitTests
             {
                 testContextInstance = value;
             }
+        }
+
+        /// <summary>
+        /// Tests that a status comes back for an uploaded video.
+        /// </summary>
+        [TestMethod]
+        public void GetVideoStatus()
+        {
+            Caldeto.ViddlerDotNet.Viddler client = new Caldeto.ViddlerDotNet.Viddler();
+
+            // Logs the Viddler user
+            client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
+
+            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
+                "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, new byte[16]);
+
+            Caldeto.ViddlerDotNet.DataContracts.GetVideoStatusResponse status = client.GetVideoStatus(details.ID);
+
+            // Asserts the status is the one of the uploaded video
+            Assert.AreEqual(details.ID, status.ID);
+            Assert.AreEqual(0, status.Failed);
         }
     }
 }

@@ -1,4 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System.Configuration;
+using System.Linq;
 
 namespace UnitTests
 {
@@ -9,7 +11,7 @@ namespace UnitTests
     public class RemoveCommentTests
     {
         /// <summary>
-        /// This class has no test methods yet, so MSTest runs nothing here.
+        /// The test adds its own comment before it removes it.
         /// </summary>
         public RemoveCommentTests()
         {
@@ -34,6 +36,25 @@ namespace UnitTests
             {
                 testContextInstance = value;
             }
+        }
+
+        /// <summary>
+        /// Tests that a removed comment is gone from the video's details.
+        /// </summary>
+        [TestMethod]
+        public void RemoveComment()
+        {
+            Caldeto.ViddlerDotNet.Viddler client = new Caldeto.ViddlerDotNet.Viddler();
+
+            // Logs the Viddler user
+            client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
+
+            Caldeto.ViddlerDotNet.DataContracts.Comment comment = client.AddComment("12bc4a9a", "RemoveCommentTest");
+            client.RemoveComment(comment.ID.ToString());
+
+            // Reads the comments back with the details of the video
+            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.GetVideoDetails("12bc4a9a", false, true);
+            Assert.IsFalse(details.Comments.Comments != null && details.Comments.Comments.Any(c => c.ID == comment.ID), "The removed comment should not be in the details");
         }
     }
 }

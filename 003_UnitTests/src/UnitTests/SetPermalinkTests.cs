@@ -1,4 +1,5 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System.Configuration;
 
 namespace UnitTests
 {
@@ -9,7 +10,7 @@ namespace UnitTests
     public class SetPermalinkTests
     {
         /// <summary>
-        /// This class has no test methods yet, so MSTest runs nothing here.
+        /// The test uploads its own video to change the link of.
         /// </summary>
         public SetPermalinkTests()
         {
@@ -34,6 +35,27 @@ namespace UnitTests
             {
                 testContextInstance = value;
             }
+        }
+
+        /// <summary>
+        /// Tests that after SetPermalink the video is found by its new link.
+        /// </summary>
+        [TestMethod]
+        public void SetPermalink()
+        {
+            Caldeto.ViddlerDotNet.Viddler client = new Caldeto.ViddlerDotNet.Viddler();
+
+            // Logs the Viddler user
+            client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
+
+            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
+                "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, new byte[16]);
+
+            string permalink = "http://www.caldeto.com/videos/" + details.ID;
+            client.SetPermalink(details.ID, permalink);
+
+            // Asserts the video is found by its new link
+            Assert.AreEqual(details.ID, client.GetVideoDetails(permalink).ID);
         }
     }
 }
