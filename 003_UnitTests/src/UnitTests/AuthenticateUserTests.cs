@@ -69,6 +69,7 @@ namespace UnitTests
             {
                 // Tries to authenticate a user with a wrong username
                 client.AuthenticateUser("jdoe9876543210", "dummy");
+                Assert.Fail("An unknown username should be rejected");
             }
             catch (Caldeto.ViddlerDotNet.ViddlerException ex)
             {
@@ -92,6 +93,7 @@ namespace UnitTests
             {
                 // Tries to authenticate a user with a wrong password
                 client.AuthenticateUser("jdoe", "dummy");
+                Assert.Fail("A wrong password should be rejected");
             }
             catch (Caldeto.ViddlerDotNet.ViddlerException ex)
             {

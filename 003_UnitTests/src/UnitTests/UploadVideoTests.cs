@@ -75,16 +75,17 @@ namespace UnitTests
             client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
 
             // Reads a video from a file into a stream for testing
-            Stream uploadData = File.OpenRead(@"..\..\..\UnitTests\TestData\smallVideo.AVI");
+            using (Stream uploadData = File.OpenRead(@"..\..\..\UnitTests\TestData\smallVideo.AVI"))
+            {
+                // Sent for unit tests
+                Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
+                    "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
 
-            // Sent for unit tests
-            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
-                "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
-
-            // Asserts the result
-            Assert.AreEqual("jdoe", details.Author);
-            // Title is the second string argument here, because the first one is the file name.
-            Assert.AreEqual("UnitTest", details.Title);
+                // Asserts the result
+                Assert.AreEqual("jdoe", details.Author);
+                // Title is the second string argument here, because the first one is the file name.
+                Assert.AreEqual("UnitTest", details.Title);
+            }
         }
 
 
@@ -101,26 +102,26 @@ namespace UnitTests
             client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
 
             // Reads a video from a file into a stream for testing
-            FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\smallVideo.AVI");
+            using (FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\smallVideo.AVI"))
+            {
+                // Sets up a byte array container and reads the data from the stream
+                byte[] uploadData = new byte[stream.Length];
+                // The file was just opened, so its position is already 0. The seek makes the start
+                // position explicit.
+                stream.Seek(0, SeekOrigin.Begin);
+                // The cast to int limits this to files under 2 GB.
+                stream.Read(uploadData, 0, (int)uploadData.Length);
 
-            // Sets up a byte array container and reads the data from the stream
-            byte[] uploadData = new byte[stream.Length];
-            // The file was just opened, so its position is already 0. The seek makes the start
-            // position explicit.
-            stream.Seek(0, SeekOrigin.Begin);
-            // The cast to int limits this to files under 2 GB.
-            stream.Read(uploadData, 0, (int)uploadData.Length);
+                // Sent for unit tests
+                Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
+                    "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
 
-            // Sent for unit tests
-            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(
-                "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
-
-            // Asserts the result
-            Assert.AreEqual("jdoe", details.Author);
-            // These are the same asserts as in the other upload tests, so all three overloads must
-            // give the same result.
-            Assert.AreEqual("UnitTest", details.Title);
-
+                // Asserts the result
+                Assert.AreEqual("jdoe", details.Author);
+                // These are the same asserts as in the other upload tests, so all three overloads must
+                // give the same result.
+                Assert.AreEqual("UnitTest", details.Title);
+            }
         }
     }
 }

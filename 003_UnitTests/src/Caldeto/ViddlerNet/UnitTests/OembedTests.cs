@@ -54,36 +54,37 @@ namespace Caldeto.ViddlerNet.UnitTests
             client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
 
             // Reads a video from a file into a stream for testing
-            FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\mediumVideo.AVI");
+            using (FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\mediumVideo.AVI"))
+            {
+                // Sets up a byte array container and reads the data from the stream
+                byte[] uploadData = new byte[stream.Length];
+                // Reading from position 0 loads the whole file into the array before the upload.
+                stream.Seek(0, SeekOrigin.Begin);
+                // The cast to int limits the file size to under 2 GB.
+                stream.Read(uploadData, 0, (int)uploadData.Length);
 
-            // Sets up a byte array container and reads the data from the stream
-            byte[] uploadData = new byte[stream.Length];
-            // Reading from position 0 loads the whole file into the array before the upload.
-            stream.Seek(0, SeekOrigin.Begin);
-            // The cast to int limits the file size to under 2 GB.
-            stream.Read(uploadData, 0, (int)uploadData.Length);
+                // Uploads a new video for testing purposes
+                VideoDetails details = client.UploadVideo(
+                    "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
 
-            // Uploads a new video for testing purposes
-            VideoDetails details = client.UploadVideo(
-                "smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
+                // Asserts the result
+                Assert.AreEqual("UnitTest", details.Title);
 
-            // Asserts the result
-            Assert.AreEqual("UnitTest", details.Title);
+                // Sleeps in order to give the service the opportunity to update the videolist
+                Thread.Sleep(5*1000); // nr. * seconds
 
-            // Sleeps in order to give the service the opportunity to update the videolist
-            Thread.Sleep(5*1000); // nr. * seconds
+                // Retrieves the oembed response
+                Oembed response = client.GetOembed(details.Url, "simple", "200", null);
 
-            // Retrieves the oembed response
-            Oembed response = client.GetOembed(details.Url, "simple", "200", null);
+                // Asserts the success of the operation.
+                Assert.AreEqual(details.Title, response.Title);
+                // The member name Widith is used as the client library defines it. A requested width
+                // of 200 should come back as 200.
+                Assert.AreEqual((int)response.Widith, 200);
 
-            // Asserts the success of the operation.
-            Assert.AreEqual(details.Title, response.Title);
-            // The member name Widith is used as the client library defines it. A requested width
-            // of 200 should come back as 200.
-            Assert.AreEqual((int)response.Widith, 200);
-
-            // Cleanup the added video to prevent from polluting the test system.
-            client.DeleteVideo(details.ID);
+                // Cleanup the added video to prevent from polluting the test system.
+                client.DeleteVideo(details.ID);
+            }
         }
     }
 }

@@ -53,36 +53,37 @@ namespace Caldeto.ViddlerNet.UnitTests
             client.AuthenticateUser(ConfigurationManager.AppSettings["username"], ConfigurationManager.AppSettings["password"]);
 
             // Reads a video from a file into a stream for testing
-            FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\mediumVideo.AVI");
+            using (FileStream stream = File.OpenRead(@"..\..\..\UnitTests\TestData\mediumVideo.AVI"))
+            {
+                // Sets up a byte array container and reads the data from the stream
+                byte[] uploadData = new byte[stream.Length];
+                // Reading from position 0 loads the whole file into the array before the upload.
+                stream.Seek(0, SeekOrigin.Begin);
+                // The cast to int limits the file size to under 2 GB.
+                stream.Read(uploadData, 0, (int)uploadData.Length);
 
-            // Sets up a byte array container and reads the data from the stream
-            byte[] uploadData = new byte[stream.Length];
-            // Reading from position 0 loads the whole file into the array before the upload.
-            stream.Seek(0, SeekOrigin.Begin);
-            // The cast to int limits the file size to under 2 GB.
-            stream.Read(uploadData, 0, (int)uploadData.Length);
+                // Sent for unit tests
+                Caldeto.ViddlerDotNet.DataContracts.VideoDetails details =
+                    client.UploadVideo("smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
 
-            // Sent for unit tests
-            Caldeto.ViddlerDotNet.DataContracts.VideoDetails details =
-                client.UploadVideo("smallVideo.avi", "UnitTest", "UnitTest", "UnitTest", false, uploadData);
+                // Asserts the result
+                Assert.AreEqual("UnitTest", details.Title);
 
-            // Asserts the result
-            Assert.AreEqual("UnitTest", details.Title);
+                // Sleeps in order to give the service the opportunity to update the videolist
+                Thread.Sleep(5 * 1000); // nr. * seconds
 
-            // Sleeps in order to give the service the opportunity to update the videolist
-            Thread.Sleep(5 * 1000); // nr. * seconds
+                // Updates the uploaded video with new details including tags
+                Caldeto.ViddlerDotNet.DataContracts.VideoDetails updateDetails = client.SetDetails(details.ID, "Upated Title", "Updated Description", "Update, smallVideo");
 
-            // Updates the uploaded video with new details including tags
-            Caldeto.ViddlerDotNet.DataContracts.VideoDetails updateDetails = client.SetDetails(details.ID, "Upated Title", "Updated Description", "Update, smallVideo");
+                // Asserts the success of the operation.
+                Assert.AreEqual(updateDetails.Title, "Upated Title");
+                // The description must come back exactly as sent. If any assert fails, the delete
+                // below does not run and the uploaded video stays on the account.
+                Assert.AreEqual(updateDetails.Description, "Updated Description");
 
-            // Asserts the success of the operation.
-            Assert.AreEqual(updateDetails.Title, "Upated Title");
-            // The description must come back exactly as sent. If any assert fails, the delete
-            // below does not run and the uploaded video stays on the account.
-            Assert.AreEqual(updateDetails.Description, "Updated Description");
-
-            // Cleanup the added video to prevent from polluting the test system.
-            client.DeleteVideo(details.ID);
+                // Cleanup the added video to prevent from polluting the test system.
+                client.DeleteVideo(details.ID);
+            }
         }
     }
 }
