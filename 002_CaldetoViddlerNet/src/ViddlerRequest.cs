@@ -178,7 +178,7 @@ namespace Caldeto.ViddlerDotNet
             {
                 string formdataTemplate = string.Format("Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}", key, vals[key]);
                 parmsBuffer.AddRange(startBoundaryBytes);
-                parmsBuffer.AddRange(Encoding.ASCII.GetBytes(formdataTemplate));                
+                parmsBuffer.AddRange(Encoding.UTF8.GetBytes(formdataTemplate));                
             }
 
             // set the content length of the request object - based on the length of everything thats not in the file
@@ -261,16 +261,17 @@ namespace Caldeto.ViddlerDotNet
             new RegistryPermission(RegistryPermissionAccess.Read, @"\\HKEY_CLASSES_ROOT");
             
             RegistryKey regKey = Registry.ClassesRoot;
-            RegistryKey fileTypeKey = regKey.OpenSubKey(@"MIME\Database\Content Type");
-            foreach (string keyName in fileTypeKey.GetSubKeyNames())
-            {
-                RegistryKey subKey = fileTypeKey.OpenSubKey( keyName );
-                object val = subKey.GetValue("Extension");
-                if (val != null && 0 == String.Compare(val.ToString(), fileInfo.Extension, true))
+            using (RegistryKey fileTypeKey = regKey.OpenSubKey(@"MIME\Database\Content Type"))
+                foreach (string keyName in fileTypeKey.GetSubKeyNames())
                 {
-                    return keyName;
+                    RegistryKey subKey = fileTypeKey.OpenSubKey( keyName );
+                    object val = subKey.GetValue("Extension");
+                    subKey.Close();
+                    if (val != null && 0 == String.Compare(val.ToString(), fileInfo.Extension, true))
+                    {
+                        return keyName;
+                    }
                 }
-            }
 
             // no content type found
             return null;            

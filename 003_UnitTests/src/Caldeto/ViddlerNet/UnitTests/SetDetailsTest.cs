@@ -81,6 +81,10 @@ namespace Caldeto.ViddlerNet.UnitTests
                 // below does not run and the uploaded video stays on the account.
                 Assert.AreEqual(updateDetails.Description, "Updated Description");
 
+                // A title with letters outside ASCII comes back as sent
+                updateDetails = client.SetDetails(details.ID, "Überarbeiteter Titel", "Updated Description", "Update, smallVideo");
+                Assert.AreEqual("Überarbeiteter Titel", updateDetails.Title);
+
                 // Cleanup the added video to prevent from polluting the test system.
                 client.DeleteVideo(details.ID);
             }
