@@ -319,7 +319,7 @@ namespace ViddlerService
             XElement[] videos = state.Elements("video").Where(v => (string)v.Attribute("public") == "1" && match(v)).ToArray();
             int page = int.Parse(Field("page") ?? "1");
             int perPage = int.Parse(Field("per_page") ?? "20");
-            return new XElement("video_list", new XAttribute("Total", videos.Length),
+            return new XElement("video_list", new XAttribute("total", videos.Length),
                 videos.Skip((page - 1) * perPage).Take(perPage).Select(v => Details(v, false, false)));
         }
 

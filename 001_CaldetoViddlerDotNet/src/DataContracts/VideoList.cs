@@ -27,7 +27,7 @@ namespace Caldeto.ViddlerDotNet.DataContracts
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Xml.Serialization.XmlAttributeAttribute("total")]
         public int Total {
             get {
                 return this.total;

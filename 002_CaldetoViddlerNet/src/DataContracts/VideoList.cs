@@ -31,7 +31,7 @@ namespace Caldeto.ViddlerNet.DataContracts
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Xml.Serialization.XmlAttributeAttribute("total")]
         public int Total
         {
             get
