@@ -11,7 +11,7 @@ namespace UnitTests
     public class UploadVideoTests
     {
         /// <summary>
-        /// The upload paths are relative to the test run folder, three levels below the solution.
+        /// The upload paths are relative to the test run folder, three levels below the test project.
         /// </summary>
         public UploadVideoTests()
         {
