@@ -69,10 +69,10 @@ namespace Caldeto.ViddlerDotNet
             ViddlerResponse response = request.GetResponse();
 
             // get a response object
-            AuthenticateUserResponse r = response.GetResponseObject<AuthenticateUserResponse>();
+            AuthenticateUserResponse authenticateUserResponse = response.GetResponseObject<AuthenticateUserResponse>();
             
             // store the session id - finalising our authentication
-            this.sessionID = r.SessionID;
+            this.sessionID = authenticateUserResponse.SessionID;
         }
 
         #endregion
@@ -370,7 +370,7 @@ namespace Caldeto.ViddlerDotNet
             request.Parameters.Add("permalink", permalink);
 
             // get a response
-            ViddlerResponse response = request.GetResponse();
+            request.GetResponse();
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace Caldeto.ViddlerDotNet
             request.Parameters.Add("video_id", videoID);
 
             // get a response
-            ViddlerResponse response = request.GetResponse();
+            request.GetResponse();
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace Caldeto.ViddlerDotNet
             request.Parameters.Add("comment_id", commentID);
 
             // get a response
-            ViddlerResponse response = request.GetResponse();
+            request.GetResponse();
         }
         #endregion        
     }
