@@ -173,12 +173,11 @@ namespace Caldeto.ViddlerDotNet
 
             // encode the form's non-file upload form elements
             List<byte> parmsBuffer = new List<byte>();
-            Dictionary<string, byte[]> parmsDictionary = new Dictionary<string, byte[]>();
             foreach (string key in vals.Keys)
             {
-                string formdataTemplate = string.Format("Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}", key, vals[key]);
+                string formdata = string.Format("Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}", key, vals[key]);
                 parmsBuffer.AddRange(startBoundaryBytes);
-                parmsBuffer.AddRange(Encoding.UTF8.GetBytes(formdataTemplate));                
+                parmsBuffer.AddRange(Encoding.UTF8.GetBytes(formdata));                
             }
 
             // set the content length of the request object - based on the length of everything thats not in the file
