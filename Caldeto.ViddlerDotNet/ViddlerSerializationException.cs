@@ -35,10 +35,10 @@ namespace Caldeto.ViddlerDotNet
 
             FileStream fs = File.OpenWrite(path);
             Byte[] buffer = new Byte[4096];
-            Int32 r = 0;
-            while((r = stream.Read(buffer, 0, buffer.Length)) != 0)
+            Int32 bytesRead = 0;
+            while((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
             {
-                fs.Write(buffer, 0, r);
+                fs.Write(buffer, 0, bytesRead);
                 fs.Flush();
             }
 
