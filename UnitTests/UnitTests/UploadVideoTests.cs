@@ -109,8 +109,7 @@ namespace UnitTests
                 // The file was just opened, so its position is already 0. The seek makes the start
                 // position explicit.
                 stream.Seek(0, SeekOrigin.Begin);
-                // The cast to int limits this to files under 2 GB.
-                stream.Read(uploadData, 0, (int)uploadData.Length);
+                stream.Read(uploadData, 0, uploadData.Length);
 
                 // Sent for unit tests
                 Caldeto.ViddlerDotNet.DataContracts.VideoDetails details = client.UploadVideo(

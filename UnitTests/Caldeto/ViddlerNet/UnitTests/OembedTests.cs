@@ -60,8 +60,7 @@ namespace Caldeto.ViddlerNet.UnitTests
                 byte[] uploadData = new byte[stream.Length];
                 // Reading from position 0 loads the whole file into the array before the upload.
                 stream.Seek(0, SeekOrigin.Begin);
-                // The cast to int limits the file size to under 2 GB.
-                stream.Read(uploadData, 0, (int)uploadData.Length);
+                stream.Read(uploadData, 0, uploadData.Length);
 
                 // Uploads a new video for testing purposes
                 VideoDetails details = client.UploadVideo(
@@ -80,7 +79,7 @@ namespace Caldeto.ViddlerNet.UnitTests
                 Assert.AreEqual(details.Title, response.Title);
                 // The member name Widith is used as the client library defines it. A requested width
                 // of 200 should come back as 200.
-                Assert.AreEqual((int)response.Widith, 200);
+                Assert.AreEqual(response.Widith, 200);
 
                 // Cleanup the added video to prevent from polluting the test system.
                 client.DeleteVideo(details.ID);

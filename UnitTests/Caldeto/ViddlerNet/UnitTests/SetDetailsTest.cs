@@ -59,8 +59,7 @@ namespace Caldeto.ViddlerNet.UnitTests
                 byte[] uploadData = new byte[stream.Length];
                 // Reading from position 0 loads the whole file into the array before the upload.
                 stream.Seek(0, SeekOrigin.Begin);
-                // The cast to int limits the file size to under 2 GB.
-                stream.Read(uploadData, 0, (int)uploadData.Length);
+                stream.Read(uploadData, 0, uploadData.Length);
 
                 // Sent for unit tests
                 Caldeto.ViddlerDotNet.DataContracts.VideoDetails details =
